@@ -1,0 +1,508 @@
+using System;
+using GeneXus.Data.NTier;
+using GeneXus.Encryption;
+using GeneXus.Http;
+using GeneXus.Http.Server;
+using GeneXus.Procedure;
+using GeneXus.Resources;
+using GeneXus.Utils;
+using GeneXus.WebControls;
+namespace GeneXus.Programs
+{
+   public partial class wpact_tareas : GXDataArea
+   {
+      protected short subgrid_lastpage( )
+      {
+         GRID_nRecordCount = subGrid_fnc_Recordcount();
+         // With no more records than one page holds, the last page is the first page and starts at
+         // record 0.
+         if ( GRID_nRecordCount > subGrid_fnc_Recordsperpage( ) )
+         {
+            // When the count is an exact multiple of the page size the last page is full, so it
+            // starts one page back from the end. Example: 30 records at 10 per page start the last
+            // page at 20; 25 records start it at 25 - 5 = 20.
+            if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+            {
+               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+            }
+            else
+            {
+               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-(int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))));
+            }
+         }
+         else
+         {
+            GRID_nFirstRecordOnPage = 0;
+         }
+         // The first record offset is written back as a hidden field so the next post reads it
+         // again; without it the page position would be lost between requests.
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         // Only a full Ajax request redraws the grid here, passing every filter so the rows match
+         // the ones the user sees.
+         if ( isFullAjaxMode( ) )
+         {
+            gxgrGrid_refresh( subGrid_Rows, AV25CActDes, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado, AV29USECOD, AV27FATCLINom, AV10PageActual, AV34Val_CActCod) ;
+         }
+         // The integrity hashes go out after the hidden fields are written, so they cover the
+         // values just set.
+         send_integrity_footer_hashes( ) ;
+         return 0 ;
+      }
+
+      protected int subgrid_gotopage( int nPageNo )
+      {
+         // Page numbers are 1-based; page 3 at 10 rows starts at record 20. Zero or negative
+         // values fall back to the first record.
+         if ( nPageNo > 0 )
+         {
+            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+         }
+         else
+         {
+            GRID_nFirstRecordOnPage = 0;
+         }
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         if ( isFullAjaxMode( ) )
+         {
+            gxgrGrid_refresh( subGrid_Rows, AV25CActDes, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado, AV29USECOD, AV27FATCLINom, AV10PageActual, AV34Val_CActCod) ;
+         }
+         send_integrity_footer_hashes( ) ;
+         return 0 ;
+      }
+
+      protected void before_start_formulas( )
+      {
+         AV38Pgmname = "WPACT_TAREAS";
+         AssignAttri("", false, "AV38Pgmname", AV38Pgmname);
+         AV37Pgmdesc = "Lista de Tareas";
+         AssignAttri("", false, "AV37Pgmdesc", AV37Pgmdesc);
+         context.Gx_err = 0;
+      }
+
+      protected void STRUP0E0( )
+      {
+         // Program name and description are set before the start event, which uses the description
+         // for the title and the audit entry.
+         before_start_formulas( ) ;
+         // The flag is 0 while the start event runs and 1 after it.
+         context.wbGlbDoneStart = 0;
+         /* Execute user event: E180E2 */
+         E180E2 ();
+         context.wbGlbDoneStart = 1;
+         // Only a post carries the saved grid state and the filter values; a GET loads them
+         // through the start event from the session instead.
+         if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
+         {
+            /* Read saved values. */
+            nRC_GXsfl_63 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_63"), ".", ","));
+            AV34Val_CActCod = cgiGet( "vVAL_CACTCOD");
+            GRID_nFirstRecordOnPage = (long)(context.localUtil.CToN( cgiGet( "GRID_nFirstRecordOnPage"), ".", ","));
+            GRID_nEOF = (short)(context.localUtil.CToN( cgiGet( "GRID_nEOF"), ".", ","));
+            // The row count comes from the client and is written back unchanged so it survives the
+            // next round trip.
+            subGrid_Rows = (int)(context.localUtil.CToN( cgiGet( "GRID_Rows"), ".", ","));
+            GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+            /* Read variables values. */
+            AV25CActDes = cgiGet( edtavCactdes_Internalname);
+            AssignAttri("", false, "AV25CActDes", AV25CActDes);
+            // An unreadable date is reported, focused and reset to the empty date rather than kept
+            // as bad text.
+            if ( context.localUtil.VCDate( cgiGet( edtavFecha_actividad_Internalname), 2) == 0 )
+            {
+               GX_msglist.addItem(context.GetMessage( "GXM_faildate", new   object[]  {"Fecha_Actividad"}), 1, "vFECHA_ACTIVIDAD");
+               GX_FocusControl = edtavFecha_actividad_Internalname;
+               AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+               wbErr = true;
+               // DateTime.MinValue is the empty date, which the filter treats as no date chosen.
+               AV26Fecha_Actividad = DateTime.MinValue;
+               AssignAttri("", false, "AV26Fecha_Actividad", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
+            }
+            else
+            {
+               AV26Fecha_Actividad = context.localUtil.CToD( cgiGet( edtavFecha_actividad_Internalname), 2);
+               AssignAttri("", false, "AV26Fecha_Actividad", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
+            }
+            cmbavCactprio.Name = cmbavCactprio_Internalname;
+            cmbavCactprio.CurrentValue = cgiGet( cmbavCactprio_Internalname);
+            AV31CActPrio = (short)(NumberUtil.Val( cgiGet( cmbavCactprio_Internalname), "."));
+            AssignAttri("", false, "AV31CActPrio", StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+            cmbavCactestado.Name = cmbavCactestado_Internalname;
+            cmbavCactestado.CurrentValue = cgiGet( cmbavCactestado_Internalname);
+            AV28CactEstado = (short)(NumberUtil.Val( cgiGet( cmbavCactestado_Internalname), "."));
+            AssignAttri("", false, "AV28CactEstado", StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+            // The record total must fit six digits (0 to 999999); out-of-range input is reported
+            // and reset to 0.
+            if ( ( context.localUtil.CToN( cgiGet( edtavTotalregistros_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavTotalregistros_Internalname), ".", ",") > Convert.ToDecimal( 999999 )) )
+            {
+               GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vTOTALREGISTROS");
+               GX_FocusControl = edtavTotalregistros_Internalname;
+               AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+               wbErr = true;
+               AV17TotalRegistros = 0;
+               AssignAttri("", false, "AV17TotalRegistros", StringUtil.LTrimStr( (decimal)(AV17TotalRegistros), 6, 0));
+            }
+            else
+            {
+               AV17TotalRegistros = (int)(context.localUtil.CToN( cgiGet( edtavTotalregistros_Internalname), ".", ","));
+               AssignAttri("", false, "AV17TotalRegistros", StringUtil.LTrimStr( (decimal)(AV17TotalRegistros), 6, 0));
+            }
+            // Current page and total pages accept 0 to 99999999; other values are reported and
+            // reset to 0.
+            if ( ( context.localUtil.CToN( cgiGet( edtavPageactual_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavPageactual_Internalname), ".", ",") > Convert.ToDecimal( 99999999 )) )
+            {
+               GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vPAGEACTUAL");
+               GX_FocusControl = edtavPageactual_Internalname;
+               AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+               wbErr = true;
+               AV10PageActual = 0;
+               AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
+            }
+            else
+            {
+               AV10PageActual = (int)(context.localUtil.CToN( cgiGet( edtavPageactual_Internalname), ".", ","));
+               AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
+            }
+            if ( ( context.localUtil.CToN( cgiGet( edtavTotalpage_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavTotalpage_Internalname), ".", ",") > Convert.ToDecimal( 99999999 )) )
+            {
+               GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vTOTALPAGE");
+               GX_FocusControl = edtavTotalpage_Internalname;
+               AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+               wbErr = true;
+               AV16TotalPage = 0;
+               AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+            }
+            else
+            {
+               AV16TotalPage = (int)(context.localUtil.CToN( cgiGet( edtavTotalpage_Internalname), ".", ","));
+               AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+            }
+            /* Read subfile selected row values. */
+            nGXsfl_63_idx = (int)(context.localUtil.CToN( cgiGet( subGrid_Internalname+"_ROW"), ".", ","));
+            // The selected row index is padded to four digits, e.g. 7 becomes "0007", to build the
+            // control names of that row.
+            sGXsfl_63_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_63_idx), 4, 0), 4, "0");
+            SubsflControlProps_632( ) ;
+            // Row values are read only when a row was selected; index 0 means none.
+            if ( nGXsfl_63_idx > 0 )
+            {
+               AV8Iconos = cgiGet( edtavIconos_Internalname);
+               AssignAttri("", false, edtavIconos_Internalname, AV8Iconos);
+               A1CActCod = cgiGet( edtCActCod_Internalname);
+               A215CActDes = cgiGet( edtCActDes_Internalname);
+               n215CActDes = false;
+               A170ActReqFullName = cgiGet( edtActReqFullName_Internalname);
+               A639TareClieNom = cgiGet( edtTareClieNom_Internalname);
+               A221CActFchIni = context.localUtil.CToD( cgiGet( edtCActFchIni_Internalname), 2);
+               n221CActFchIni = false;
+               A223CActFchLim = context.localUtil.CToD( cgiGet( edtCActFchLim_Internalname), 2);
+               A233CActResponsables = cgiGet( edtCActResponsables_Internalname);
+               cmbCActPrio.Name = cmbCActPrio_Internalname;
+               cmbCActPrio.CurrentValue = cgiGet( cmbCActPrio_Internalname);
+               A232CActPrio = (short)(NumberUtil.Val( cgiGet( cmbCActPrio_Internalname), "."));
+               n232CActPrio = false;
+               A227CActNroResp = (short)(context.localUtil.CToN( cgiGet( edtCActNroResp_Internalname), ".", ","));
+               n227CActNroResp = false;
+               A231CActPorAva = (short)(context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ","));
+               n231CActPorAva = false;
+               A229CActPAvaEst = (short)(context.localUtil.CToN( cgiGet( edtCActPAvaEst_Internalname), ".", ","));
+               n229CActPAvaEst = false;
+               cmbCactEstado.Name = cmbCactEstado_Internalname;
+               cmbCactEstado.CurrentValue = cgiGet( cmbCactEstado_Internalname);
+               A218CactEstado = (short)(NumberUtil.Val( cgiGet( cmbCactEstado_Internalname), "."));
+               n218CactEstado = false;
+            }
+            /* Read hidden variables. */
+            GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
+            // A changed description filter, compared with the value sent with the previous page,
+            // sends the grid back to its first record so paging never starts past the end of the
+            // new result set; the same rule applies to date, priority and status below.
+            if ( StringUtil.StrCmp(cgiGet( "GXH_vCACTDES"), AV25CActDes) != 0 )
+            {
+               GRID_nFirstRecordOnPage = 0;
+            }
+            if ( context.localUtil.CToD( cgiGet( "GXH_vFECHA_ACTIVIDAD"), 2) != AV26Fecha_Actividad )
+            {
+               GRID_nFirstRecordOnPage = 0;
+            }
+            if ( context.localUtil.CToN( cgiGet( "GXH_vCACTPRIO"), ".", ",") != Convert.ToDecimal( AV31CActPrio ) )
+            {
+               GRID_nFirstRecordOnPage = 0;
+            }
+            if ( context.localUtil.CToN( cgiGet( "GXH_vCACTESTADO"), ".", ",") != Convert.ToDecimal( AV28CactEstado ) )
+            {
+               GRID_nFirstRecordOnPage = 0;
+            }
+         }
+         else
+         {
+            dynload_actions( ) ;
+         }
+      }
+
+      protected void GXStart( )
+      {
+         /* Execute user event: E180E2 */
+         E180E2 ();
+         if (returnInSub) return;
+      }
+
+      protected void E180E2( )
+      {
+         /* Start Routine */
+         ((System.Collections.Specialized.StringCollection)(Form.Jscriptsrc)).Add("static/dist/jquery-2.1.1.min.js");
+         // Access is checked before anything else is shown; a user without the permission is sent
+         // to the not-authorized page with this page's description.
+         if ( ! new pract_accion_permitida(context ).executeUdp(  "AC410000000") )
+         {
+            CallWebObject(formatLink("wpact_no_autorizado.aspx")+"?"+UrlEncode(StringUtil.RTrim(AV37Pgmdesc)));
+            // The form is disabled after the redirect so nothing below can be posted.
+            context.wjLocDisableFrm = 1;
+         }
+         lblBtnbuscar_Caption = "<div class=\"btn Btn_Mnt bottom-filtro\" title=\"Realizar búsqueda\"><i class=\"fa fa-icon fa-color-black fa-search\" aria-hidden=\"true\"></i></div>";
+         AssignProp("", false, lblBtnbuscar_Internalname, "Caption", lblBtnbuscar_Caption, true);
+         lblBtnlimpiar_Caption = "<div class=\"btn Btn_Mnt bottom-filtro\" title=\"Limpiar filtros de búsqueda\"><i class=\"fa fa-icon fa-color-black fa-eraser\" aria-hidden=\"true\"></i></div>";
+         AssignProp("", false, lblBtnlimpiar_Internalname, "Caption", lblBtnlimpiar_Caption, true);
+         GXt_char1 = "";
+         new prc_seg_gettitulo(context ).execute(  AV37Pgmdesc,  "Lista de Tareas.",  "Procesos de Registros",  "#",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  AV37Pgmdesc, out  GXt_char1) ;
+         AssignAttri("", false, "AV37Pgmdesc", AV37Pgmdesc);
+         AssignAttri("", false, "AV37Pgmdesc", AV37Pgmdesc);
+         lblTxttitulo_Caption = GXt_char1;
+         AssignProp("", false, lblTxttitulo_Internalname, "Caption", lblTxttitulo_Caption, true);
+         // The user code is taken from the session and passed to the grid refresh as a filter.
+         AV29USECOD = ((String)AV22WEBSESSION.Get("SES_CODIGO_USUARIO"));
+         AssignAttri("", false, "AV29USECOD", AV29USECOD);
+         lblBtnadicionar_Caption = "<div class=\"btn Btn_Mnt btn-primary\" title=\"Adicionar nuevo registro\"><i class=\"fa fa-icon fa-color-white fa-file-o\" aria-hidden=\"true\"></i> Adicionar</div>";
+         AssignProp("", false, lblBtnadicionar_Internalname, "Caption", lblBtnadicionar_Caption, true);
+         // The activities button is shown only when there is at least one task; otherwise its
+         // caption is empty and nothing renders.
+         if ( new pract_nro_tareas(context ).executeUdp( ) >= 1 )
+         {
+            lblBtnlistaractividades_Caption = "<div class=\"btn Btn_Mnt bg-orange\" title=\"Listar Actividades\"><i class=\"fa fa-icon fa-color-white fa-align-left\" aria-hidden=\"true\"></i> Actividades</div>";
+            AssignProp("", false, lblBtnlistaractividades_Internalname, "Caption", lblBtnlistaractividades_Caption, true);
+         }
+         else
+         {
+            lblBtnlistaractividades_Caption = "";
+            AssignProp("", false, lblBtnlistaractividades_Internalname, "Caption", lblBtnlistaractividades_Caption, true);
+         }
+         lblBtncargardesdeexcel_Caption = "<div class=\"btn Btn_Mnt btn-success\" title=\"Cargar desde un archivo excel\"><i class=\"fa fa-icon fa-color-white fa-file-excel-o\" aria-hidden=\"true\"></i> Cargar desde Excel</div>";
+         AssignProp("", false, lblBtncargardesdeexcel_Internalname, "Caption", lblBtncargardesdeexcel_Caption, true);
+         // The responsible list kept by other pages is cleared each time this page starts.
+         AV22WEBSESSION.Remove("SES_SDTACT_RESPONSABLE");
+         // Filters are restored from the session so a return to the page keeps the last search. A
+         // missing priority or status value becomes 0.
+         AV25CActDes = ((String)AV22WEBSESSION.Get("SES_CActDes"));
+         AssignAttri("", false, "AV25CActDes", AV25CActDes);
+         AV26Fecha_Actividad = context.localUtil.CToD( ((String)AV22WEBSESSION.Get("SES_Fecha_Actividad")), 2);
+         AssignAttri("", false, "AV26Fecha_Actividad", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
+         AV31CActPrio = (short)(NumberUtil.Val( ((String)AV22WEBSESSION.Get("SES_CActPrio")), "."));
+         AssignAttri("", false, "AV31CActPrio", StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+         AV27FATCLINom = ((String)AV22WEBSESSION.Get("SES_FATCLINom"));
+         AssignAttri("", false, "AV27FATCLINom", AV27FATCLINom);
+         AV28CactEstado = (short)(NumberUtil.Val( ((String)AV22WEBSESSION.Get("SES_CactEstado")), "."));
+         AssignAttri("", false, "AV28CactEstado", StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+         divTable8_Visible = 0;
+         AssignProp("", false, divTable8_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTable8_Visible), 5, 0), true);
+         // The page size is fixed at 10 rows; the page totals below divide by this same 10, so
+         // both must change together.
+         subGrid_Rows = 10;
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         // Paging counters stay on the form only as hidden values for the posts; the visible
+         // caption shows them instead.
+         edtavTotalregistros_Visible = 0;
+         AssignProp("", false, edtavTotalregistros_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavTotalregistros_Visible), 5, 0), true);
+         edtavTotalpage_Visible = 0;
+         AssignProp("", false, edtavTotalpage_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavTotalpage_Visible), 5, 0), true);
+         edtavPageactual_Visible = 0;
+         AssignProp("", false, edtavPageactual_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavPageactual_Visible), 5, 0), true);
+         // Totals, the starting page and the audit entry are set only on a GET, so each entry to
+         // the page is logged once and posts do not reset the page.
+         if ( StringUtil.StrCmp(AV5HttpRequest.Method, "GET") == 0 )
+         {
+            AV17TotalRegistros = subGrid_fnc_Recordcount();
+            AssignAttri("", false, "AV17TotalRegistros", StringUtil.LTrimStr( (decimal)(AV17TotalRegistros), 6, 0));
+            // Integer division plus one for any remainder gives the page count. Example: 25
+            // records give 2 + 1 = 3 pages; 30 give 3; 0 give 0.
+            AV16TotalPage = (int)(AV17TotalRegistros/ (decimal)(10));
+            AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+            if ( AV17TotalRegistros % 10 > 0 )
+            {
+               AV16TotalPage = (int)(AV16TotalPage+1);
+               AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+            }
+            // With no records the current page is 0, so the caption reads "Página 0 de 0".
+            if ( AV16TotalPage > 0 )
+            {
+               AV10PageActual = 1;
+               AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
+            }
+            else
+            {
+               AV10PageActual = 0;
+               AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
+            }
+            AV30AActDes = "Se ha ingresado a la ventana de Tareas";
+            AV33AActUsu = ((String)AV22WEBSESSION.Get("SES_CODIGO_USUARIO"));
+            AV32AActUsuNom = ((String)AV22WEBSESSION.Get("SES_NOMBRE_USUARIO"));
+            new pract_guardar_auditoria(context ).executeSubmit(  AV33AActUsu,  AV32AActUsuNom,  AV38Pgmname,  AV37Pgmdesc,  AV30AActDes) ;
+         }
+         lblTexthtml3_Caption = "";
+         AssignProp("", false, lblTexthtml3_Internalname, "Caption", lblTexthtml3_Caption, true);
+         GXt_char1 = "";
+         // The caption gets the date format markup for the date filter field.
+         new prc_get_formt_fecha(context ).execute(  edtavFecha_actividad_Internalname, out  GXt_char1) ;
+         lblTexthtml3_Caption = lblTexthtml3_Caption + GXt_char1;
+         AssignProp("", false, lblTexthtml3_Internalname, "Caption", lblTexthtml3_Caption, true);
+      }
+
+      /// <summary>
+      /// Clearing the filters also writes the empty values to the session, so a later visit does
+      /// not bring them back.
+      /// </summary>
+      protected void E120E2( )
+      {
+         AV25CActDes = "";
+         AssignAttri("", false, "AV25CActDes", AV25CActDes);
+         AV27FATCLINom = "";
+         AssignAttri("", false, "AV27FATCLINom", AV27FATCLINom);
+         AV26Fecha_Actividad = DateTime.MinValue;
+         AssignAttri("", false, "AV26Fecha_Actividad", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
+         AV28CactEstado = 0;
+         AssignAttri("", false, "AV28CactEstado", StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+         AV31CActPrio = 0;
+         AssignAttri("", false, "AV31CActPrio", StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+         AV22WEBSESSION.Set("SES_CActDes", AV25CActDes);
+         AssignAttri("", false, "AV25CActDes", AV25CActDes);
+         AV22WEBSESSION.Set("SES_FATCLINom", AV27FATCLINom);
+         AssignAttri("", false, "AV27FATCLINom", AV27FATCLINom);
+         // The empty date goes to the session in the same text form that the start event reads
+         // back with CToD.
+         AV22WEBSESSION.Set("SES_Fecha_Actividad", StringUtil.Trim( context.localUtil.DToC( AV26Fecha_Actividad, 2, "/")));
+         AV22WEBSESSION.Set("SES_CactEstado", StringUtil.Trim( StringUtil.Str( (decimal)(AV28CactEstado), 1, 0)));
+         AV22WEBSESSION.Set("SES_CActPrio", StringUtil.Trim( StringUtil.Str( (decimal)(AV31CActPrio), 1, 0)));
+         context.DoAjaxRefresh();
+         // The combo boxes are reset and their values resent so the browser shows the cleared
+         // choices.
+         cmbavCactestado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+         AssignProp("", false, cmbavCactestado_Internalname, "Values", cmbavCactestado.ToJavascriptSource(), true);
+         cmbavCactprio.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+         AssignProp("", false, cmbavCactprio_Internalname, "Values", cmbavCactprio.ToJavascriptSource(), true);
+      }
+
+      private void E190E2( )
+      {
+         /* Grid_Load Routine */
+         AV8Iconos = "<a href=\"" + formatLink("tarea.aspx") + "?" + UrlEncode(StringUtil.RTrim(A1CActCod)) + "," + UrlEncode(StringUtil.RTrim("UPD")) + "\"><span class=\"fa fa-width fa-icon fa-color-blue fa-pencil\" title=\"Editar el registro\"></span></a>";
+         AssignAttri("", false, edtavIconos_Internalname, AV8Iconos);
+         AV8Iconos = AV8Iconos + "<a href=\"" + formatLink("tarea.aspx") + "?" + UrlEncode(StringUtil.RTrim(A1CActCod)) + "," + UrlEncode(StringUtil.RTrim("DSP")) + "\"><span class=\"fa fa-width fa-icon fa-color-green fa-search\" title=\"Visualizar datos\"></span></a>";
+         AssignAttri("", false, edtavIconos_Internalname, AV8Iconos);
+         AV8Iconos = AV8Iconos + "<a href=\"" + formatLink("tarea.aspx") + "?" + UrlEncode(StringUtil.RTrim(A1CActCod)) + "," + UrlEncode(StringUtil.RTrim("DLT")) + "\"><span class=\"fa fa-width fa-icon fa-color-red fa-trash-o\" title=\"Eliminar el registro\"></span></a>";
+         AssignAttri("", false, edtavIconos_Internalname, AV8Iconos);
+         // A pending alert from another page is shown once as a success message and then cleared
+         // so it does not repeat.
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV22WEBSESSION.Get("SES_MENSAJE_ALERT"))) )
+         {
+            GX_msglist.addItem(AV22WEBSESSION.Get("SES_MENSAJE_ALERT")+"[[success]]");
+            AV22WEBSESSION.Set("SES_MENSAJE_ALERT", "");
+         }
+         /* Load Method */
+         if ( wbStart != -1 )
+         {
+            // A value of -1 is never overwritten.
+            wbStart = 63;
+         }
+         sendrow_632( ) ;
+         // The record counter grows by one for each row sent.
+         GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+         if ( isFullAjaxMode( ) && ! bGXsfl_63_Refreshing )
+         {
+            DoAjaxLoad(63, GridRow);
+         }
+      }
+
+      protected void E130E2( )
+      {
+         // The refresh runs at most once per request; later calls return at once.
+         if ( gx_refresh_fired )
+         {
+            return  ;
+         }
+         gx_refresh_fired = true;
+         /* Refresh Routine */
+         AV22WEBSESSION.Remove("SES_SDTLIS_COLABORADOR");
+         AV22WEBSESSION.Remove("SES_SDTACT_RESPONSABLES");
+         // The current filters are saved to the session so they survive leaving the page.
+         AV22WEBSESSION.Set("SES_CActDes", AV25CActDes);
+         AssignAttri("", false, "AV25CActDes", AV25CActDes);
+         AV22WEBSESSION.Set("SES_FATCLINom", AV27FATCLINom);
+         AssignAttri("", false, "AV27FATCLINom", AV27FATCLINom);
+         AV22WEBSESSION.Set("SES_Fecha_Actividad", StringUtil.Trim( context.localUtil.DToC( AV26Fecha_Actividad, 2, "/")));
+         AV22WEBSESSION.Set("SES_CactEstado", StringUtil.Trim( StringUtil.Str( (decimal)(AV28CactEstado), 1, 0)));
+         AV22WEBSESSION.Set("SES_CActPrio", StringUtil.Trim( StringUtil.Str( (decimal)(AV31CActPrio), 1, 0)));
+         // Totals are counted again with the current filters, using the same rounding up as on
+         // entry.
+         AV17TotalRegistros = subGrid_fnc_Recordcount();
+         AssignAttri("", false, "AV17TotalRegistros", StringUtil.LTrimStr( (decimal)(AV17TotalRegistros), 6, 0));
+         AV16TotalPage = (int)(AV17TotalRegistros/ (decimal)(10));
+         AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+         if ( AV17TotalRegistros % 10 > 0 )
+         {
+            AV16TotalPage = (int)(AV16TotalPage+1);
+            AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
+         }
+         // The caption shows the current page held by the page, which the grid offset does not
+         // update here.
+         lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV16TotalPage), 8, 0));
+         AssignProp("", false, lblTextpaginado_Internalname, "Caption", lblTextpaginado_Caption, true);
+         lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV16TotalPage), 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalRegistros), 6, 0));
+         AssignProp("", false, lblTextblockpaginado_Internalname, "Caption", lblTextblockpaginado_Caption, true);
+      }
+
+      protected void E140E2( )
+      {
+         // First always goes to page 1, even when there are no records.
+         AV11PageNro = 1;
+         AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         S112 ();
+         if (returnInSub) return;
+      }
+
+      protected void E150E2( )
+      {
+         /* Previous_Click Routine */
+         AV11PageNro = (int)(AV10PageActual-1);
+         AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         if ( AV11PageNro < 1 )
+         {
+            AV11PageNro = 1;
+            AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         }
+         S112 ();
+         if (returnInSub) return;
+      }
+
+      protected void E160E2( )
+      {
+         /* Next_Click Routine */
+         AV11PageNro = (int)(AV10PageActual+1);
+         AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         if ( AV11PageNro > AV16TotalPage )
+         {
+            AV11PageNro = (int)(AV16TotalPage);
+            AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         }
+         S112 ();
+         if (returnInSub) return;
+      }
+
+      protected void E170E2( )
+      {
+         /* Last_Click Routine */
+         AV11PageNro = AV16TotalPage;
+         AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
+         S112 ();
+         if (returnInSub) return;
+      }
+   }
+
+}
