@@ -466,6 +466,9 @@ namespace GeneXus.Programs {
       private short AV28CactEstado ;
       private short A218CactEstado ;
       private short A232CActPrio ;
+      private short A227CActNroResp ;
+      private short A229CActPAvaEst ;
+      private short A231CActPorAva ;
       private short wbEnd ;
       private short wbStart ;
       private short nGotPars ;
@@ -480,17 +483,16 @@ namespace GeneXus.Programs {
       /// server knows where the shown page starts.
       /// </summary>
       private short GRID_nEOF ;
-      private short nRC_GXsfl_63 ;
+      private int nRC_GXsfl_63 ;
       /// <summary>
       /// Row index of grid 63 starts at 1; row control names are built from its string form.
       /// </summary>
-      private short nGXsfl_63_idx=1 ;
+      private int nGXsfl_63_idx=1 ;
       /// <summary>
-      /// Page numbers are short while the current page and record total are int. The page count
-      /// stays well within short range for ten rows a page, for example 57 records give 6 pages.
+      /// Page numbers are int like the current page and the record total they are computed from.
       /// </summary>
-      private short AV11PageNro ;
-      private short AV16TotalPage ;
+      private int AV11PageNro ;
+      private int AV16TotalPage ;
       private short Gx_BScreen ;
       private int subGrid_Rows ;
       private int AV10PageActual ;
@@ -514,6 +516,7 @@ namespace GeneXus.Programs {
       private int subGrid_Recordsperpage ;
       private int divTable8_Visible ;
       private long GRID_nCurrentRecord ;
+      private long GRID_nRecordCount ;
       private long GRID_nFirstRecordOnPage ;
       private long GRIDFIRSTPAGE ;
       private long GRIDPREVPAGE ;
@@ -636,12 +639,37 @@ namespace GeneXus.Programs {
       private string ROClassString ;
       private string lblTexthtml3_Caption ;
       private string GXCCtl ;
+      private string A215CActDes ;
+      private string AV37Pgmdesc ;
+      private string lblTextblockpaginado_Caption ;
+      private string lblTxttitulo_Caption ;
+      private string sGXsfl_63_idx="0001" ;
+      private string edtavIconos_Jsonclick ;
+      private string edtCActCod_Jsonclick ;
+      private string edtCActDes_Jsonclick ;
+      private string edtActReqFullName_Jsonclick ;
+      private string edtTareClieNom_Jsonclick ;
+      private string edtCActFchIni_Jsonclick ;
+      private string edtCActFchLim_Jsonclick ;
+      private string edtCActResponsables_Jsonclick ;
+      private string cmbCActPrio_Jsonclick ;
+      private string edtCActNroResp_Jsonclick ;
+      private string edtCActPorAva_Jsonclick ;
+      private string edtCActPAvaEst_Jsonclick ;
+      private string cmbCactEstado_Jsonclick ;
+      private string edtavTotalregistros_Jsonclick ;
+      private string edtavPageactual_Jsonclick ;
+      private string edtavTotalpage_Jsonclick ;
       private DateTime AV26Fecha_Actividad ;
       private DateTime A221CActFchIni ;
       private DateTime A223CActFchLim ;
       private DateTime A219CActFchFin ;
       private DateTime A224CActFchRepr ;
       private bool entryPointCalled ;
+      private bool wbErr ;
+      private bool returnInSub ;
+      private bool gx_refresh_fired ;
+      private bool bGXsfl_63_Refreshing=false ;
       private bool n2FATCLICod ;
       private bool n5ActReqUseCod ;
       private bool n218CactEstado ;
@@ -668,6 +696,10 @@ namespace GeneXus.Programs {
       private string AV30AActDes ;
       private string AV8Iconos ;
       private GXWebForm Form ;
+      private GXCombobox cmbavCactprio=new GXCombobox() ;
+      private GXCombobox cmbavCactestado=new GXCombobox() ;
+      private GXCombobox cmbCActPrio=new GXCombobox() ;
+      private GXCombobox cmbCactEstado=new GXCombobox() ;
       private GXWebGrid GridContainer ;
       private GXWebRow GridRow ;
       private GXWebColumn GridColumn ;

@@ -1,4 +1,6 @@
 using System;
+using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Encryption;
 using GeneXus.Http;
@@ -502,6 +504,504 @@ namespace GeneXus.Programs
          AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
          S112 ();
          if (returnInSub) return;
+      }
+
+      public wpact_tareas( )
+      {
+         context = new GxContext(  );
+         IsMain = true;
+      }
+
+      public wpact_tareas( GxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public override void webExecute( )
+      {
+         initialize_properties( ) ;
+         init_web_controls( ) ;
+         STRUP0E0( ) ;
+         // A post runs the event it names, unless its values were refused.
+         if ( ! context.WillRedirect( ) && ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 ) && ! wbErr )
+         {
+            EVT0E2( ) ;
+         }
+         if ( context.WillRedirect( ) )
+         {
+            context.Redirect( context.wjLoc);
+            return  ;
+         }
+         /* Execute Refresh event: E130E2 */
+         E130E2 ();
+         RenderHtmlHeaders( ) ;
+         WB0E0( ) ;
+         RenderHtmlCloseForm0E2( ) ;
+      }
+
+      protected void EVT0E2( )
+      {
+         // A posted event reads E'NAME'. ; 'REFRESH' (the search) needs nothing beyond the refresh that
+         // follows every event.
+         sEvt = cgiGet( "_EventName");
+         if ( ! sEvt.StartsWith( "E") || ! sEvt.EndsWith( ".") )
+         {
+            return  ;
+         }
+         switch ( sEvt.Substring( 1, sEvt.Length-2) )
+         {
+            case "'LIMPIAR'" :
+               dynload_actions( ) ;
+               /* Execute user event: E120E2 */
+               E120E2 ();
+               break;
+            case "'PAGE PRIMERA'" :
+               dynload_actions( ) ;
+               /* Execute user event: E140E2 */
+               E140E2 ();
+               break;
+            case "'PAGE ANTERIOR'" :
+               dynload_actions( ) ;
+               /* Execute user event: E150E2 */
+               E150E2 ();
+               break;
+            case "'PAGE SIGUIENTE'" :
+               dynload_actions( ) ;
+               /* Execute user event: E160E2 */
+               E160E2 ();
+               break;
+            case "'PAGE ULTIMA'" :
+               dynload_actions( ) ;
+               /* Execute user event: E170E2 */
+               E170E2 ();
+               break;
+            case "'ADICIONAR TAREA'" :
+               dynload_actions( ) ;
+               /* Execute user event: E200E1 */
+               E200E1 ();
+               break;
+            case "'LISTA DE ACTIVIDADES'" :
+               dynload_actions( ) ;
+               /* Execute user event: E210E1 */
+               E210E1 ();
+               break;
+            case "'CARGAR DESDE EXCEL'" :
+               dynload_actions( ) ;
+               /* Execute user event: E220E1 */
+               E220E1 ();
+               break;
+            case "'CLOSEPOPUP'" :
+               dynload_actions( ) ;
+               /* Execute user event: E110E1 */
+               E110E1 ();
+               break;
+         }
+      }
+
+      protected void dynload_actions( )
+      {
+         /* End function dynload_actions */
+      }
+
+      protected void RenderHtmlHeaders( )
+      {
+         context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>"+Form.Caption+"</title>"+Form.Headerrawhtml);
+         foreach ( string sScript in Form.Jscriptsrc )
+         {
+            context.WriteHtmlText( "<script src=\""+sScript+"\"></script>");
+         }
+         context.WriteHtmlText( "</head><body class=\""+context.Theme+"\"><form id=\""+Form.Internalname+"\" method=\"post\" action=\"wpact_tareas.aspx\">");
+      }
+
+      protected void WB0E0( )
+      {
+         context.WriteHtmlText( "<div id=\""+divMaintable_Internalname+"\">");
+         GxWebStd.gx_label_ctrl( context, lblTxttitulo_Internalname, lblTxttitulo_Caption);
+         context.WriteHtmlText( "<table id=\""+tblTable5_Internalname+"\"><tr><td>Descripción ");
+         GxWebStd.gx_single_line_edit( context, edtavCactdes_Internalname, AV25CActDes, 1, GX_FocusControl);
+         context.WriteHtmlText( "</td><td>Fecha ");
+         GxWebStd.gx_single_line_edit( context, edtavFecha_actividad_Internalname, context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"), 1, GX_FocusControl);
+         context.WriteHtmlText( "</td><td>Prioridad ");
+         cmbavCactprio.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+         GxWebStd.gx_combobox_ctrl1( context, cmbavCactprio, cmbavCactprio_Internalname, GX_FocusControl);
+         context.WriteHtmlText( "</td><td>Estado ");
+         cmbavCactestado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+         GxWebStd.gx_combobox_ctrl1( context, cmbavCactestado, cmbavCactestado_Internalname, GX_FocusControl);
+         context.WriteHtmlText( "</td><td>");
+         GxWebStd.gx_button_ctrl( context, lblBtnbuscar_Internalname, lblBtnbuscar_Caption, "'REFRESH'");
+         GxWebStd.gx_button_ctrl( context, lblBtnlimpiar_Internalname, lblBtnlimpiar_Caption, "'LIMPIAR'");
+         context.WriteHtmlText( "</td></tr></table><div id=\""+divTable1_Internalname+"\">");
+         GxWebStd.gx_button_ctrl( context, lblBtnadicionar_Internalname, lblBtnadicionar_Caption, "'ADICIONAR TAREA'");
+         if ( ! String.IsNullOrEmpty(lblBtnlistaractividades_Caption) )
+         {
+            GxWebStd.gx_button_ctrl( context, lblBtnlistaractividades_Internalname, lblBtnlistaractividades_Caption, "'LISTA DE ACTIVIDADES'");
+         }
+         GxWebStd.gx_button_ctrl( context, lblBtncargardesdeexcel_Internalname, lblBtncargardesdeexcel_Caption, "'CARGAR DESDE EXCEL'");
+         context.WriteHtmlText( "</div>");
+         GxWebStd.gx_label_ctrl( context, lblTextblockpaginado_Internalname, lblTextblockpaginado_Caption);
+         context.WriteHtmlText( "<table id=\""+subGrid_Internalname+"\" class=\""+subGrid_Class+"\"><tr><th></th><th>Código</th><th>Descripción</th><th>Solicitante</th><th>Cliente</th><th>Fecha Inicio</th><th>Fecha Límite</th><th>Responsables</th><th>Prioridad</th><th>Nro. Resp.</th><th>% Avance</th><th>% Avance Est.</th><th>Estado</th></tr>");
+         RF0E2( ) ;
+         context.WriteHtmlText( "</table>");
+         GxWebStd.gx_single_line_edit( context, edtavTotalregistros_Internalname, StringUtil.LTrimStr( (decimal)(AV17TotalRegistros), 6, 0), edtavTotalregistros_Visible, GX_FocusControl);
+         GxWebStd.gx_single_line_edit( context, edtavPageactual_Internalname, StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0), edtavPageactual_Visible, GX_FocusControl);
+         GxWebStd.gx_single_line_edit( context, edtavTotalpage_Internalname, StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0), edtavTotalpage_Visible, GX_FocusControl);
+         GxWebStd.gx_button_ctrl( context, bttPageprimera_Internalname, "Primera", "'PAGE PRIMERA'");
+         GxWebStd.gx_button_ctrl( context, bttPageanterior_Internalname, "Anterior", "'PAGE ANTERIOR'");
+         GxWebStd.gx_label_ctrl( context, lblTextpaginado_Internalname, lblTextpaginado_Caption);
+         GxWebStd.gx_button_ctrl( context, bttPagesiguiente_Internalname, "Siguiente", "'PAGE SIGUIENTE'");
+         GxWebStd.gx_button_ctrl( context, bttPageultima_Internalname, "Última", "'PAGE ULTIMA'");
+         if ( divTable8_Visible != 0 )
+         {
+            context.WriteHtmlText( "<div id=\""+divTable8_Internalname+"\">");
+            GxWebStd.gx_button_ctrl( context, lblTextblock5_Internalname, "Cerrar", "'CLOSEPOPUP'");
+            context.WriteHtmlText( "</div>");
+         }
+         GxWebStd.gx_label_ctrl( context, lblTexthtml3_Internalname, lblTexthtml3_Caption);
+         context.WriteHtmlText( "</div>");
+      }
+
+      protected void RenderHtmlCloseForm0E2( )
+      {
+         GxWebStd.gx_msg_list( context);
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_63", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_63), 8, 0, ".", "")));
+         // The filter values the grid was loaded with; a post that changes one starts the grid again.
+         GxWebStd.gx_hidden_field( context, "GXH_vCACTDES", AV25CActDes);
+         GxWebStd.gx_hidden_field( context, "GXH_vFECHA_ACTIVIDAD", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
+         GxWebStd.gx_hidden_field( context, "GXH_vCACTPRIO", StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
+         GxWebStd.gx_hidden_field( context, "GXH_vCACTESTADO", StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
+         send_integrity_footer_hashes( ) ;
+         SendCloseFormHiddens( ) ;
+         context.WriteHtmlText( "</form></body></html>");
+      }
+
+      protected void send_integrity_footer_hashes( )
+      {
+         GxWebStd.gx_hidden_field( context, "vVAL_CACTCOD", StringUtil.RTrim( AV34Val_CActCod));
+      }
+
+      protected void RF0E2( )
+      {
+         nGXsfl_63_idx = 1;
+         sGXsfl_63_idx = "0001";
+         SubsflControlProps_632( ) ;
+         bGXsfl_63_Refreshing = true;
+         GRID_nCurrentRecord = 0;
+         pr_default.dynParam(0, new Object[]{ AV25CActDes, AV27FATCLINom, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado });
+         lV25CActDes = "%" + StringUtil.RTrim( AV25CActDes) + "%";
+         /* Using cursor H000E6 */
+         pr_default.execute(0, new Object[] {lV25CActDes, AV27FATCLINom, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado, AV29USECOD, GRID_nFirstRecordOnPage, subGrid_fnc_Recordsperpage( )});
+         while ( pr_default.getStatus(0) != 101 )
+         {
+            A2FATCLICod = H000E6_A2FATCLICod[0];
+            n2FATCLICod = H000E6_n2FATCLICod[0];
+            A6ActSupUseCod = H000E6_A6ActSupUseCod[0];
+            A5ActReqUseCod = H000E6_A5ActReqUseCod[0];
+            n5ActReqUseCod = H000E6_n5ActReqUseCod[0];
+            A218CactEstado = H000E6_A218CactEstado[0];
+            n218CactEstado = H000E6_n218CactEstado[0];
+            A231CActPorAva = H000E6_A231CActPorAva[0];
+            n231CActPorAva = H000E6_n231CActPorAva[0];
+            A232CActPrio = H000E6_A232CActPrio[0];
+            n232CActPrio = H000E6_n232CActPrio[0];
+            A223CActFchLim = H000E6_A223CActFchLim[0];
+            A221CActFchIni = H000E6_A221CActFchIni[0];
+            n221CActFchIni = H000E6_n221CActFchIni[0];
+            A215CActDes = H000E6_A215CActDes[0];
+            n215CActDes = H000E6_n215CActDes[0];
+            A229CActPAvaEst = H000E6_A229CActPAvaEst[0];
+            n229CActPAvaEst = H000E6_n229CActPAvaEst[0];
+            A227CActNroResp = H000E6_A227CActNroResp[0];
+            n227CActNroResp = H000E6_n227CActNroResp[0];
+            A219CActFchFin = H000E6_A219CActFchFin[0];
+            n219CActFchFin = H000E6_n219CActFchFin[0];
+            A224CActFchRepr = H000E6_A224CActFchRepr[0];
+            n224CActFchRepr = H000E6_n224CActFchRepr[0];
+            A173ActReqUseApeMat = H000E6_A173ActReqUseApeMat[0];
+            n173ActReqUseApeMat = H000E6_n173ActReqUseApeMat[0];
+            A172ActReqUseApePat = H000E6_A172ActReqUseApePat[0];
+            n172ActReqUseApePat = H000E6_n172ActReqUseApePat[0];
+            A171ActReqUseNom = H000E6_A171ActReqUseNom[0];
+            n171ActReqUseNom = H000E6_n171ActReqUseNom[0];
+            A311FATCLINom = H000E6_A311FATCLINom[0];
+            n311FATCLINom = H000E6_n311FATCLINom[0];
+            A638TareClie = H000E6_A638TareClie[0];
+            n638TareClie = H000E6_n638TareClie[0];
+            A1CActCod = H000E6_A1CActCod[0];
+            A170ActReqFullName = StringUtil.Trim( StringUtil.Trim( StringUtil.Trim( A171ActReqUseNom) + " " + StringUtil.Trim( A172ActReqUseApePat)) + " " + StringUtil.Trim( A173ActReqUseApeMat));
+            if ( ! n2FATCLICod )
+            {
+               A639TareClieNom = A311FATCLINom;
+            }
+            else
+            {
+               A639TareClieNom = A638TareClie;
+            }
+            GXt_char1 = "";
+            new pract_responsables(context ).execute(  A1CActCod, out  GXt_char1) ;
+            A233CActResponsables = GXt_char1;
+            /* Execute user event: E190E2 */
+            E190E2 ();
+            pr_default.readNext(0);
+         }
+         pr_default.close(0);
+         nRC_GXsfl_63 = (int)(nGXsfl_63_idx-1);
+         bGXsfl_63_Refreshing = false;
+      }
+
+      protected void SubsflControlProps_632( )
+      {
+         edtavIconos_Internalname = "vICONOS_"+sGXsfl_63_idx;
+         edtCActCod_Internalname = "CACTCOD_"+sGXsfl_63_idx;
+         edtCActDes_Internalname = "CACTDES_"+sGXsfl_63_idx;
+         edtActReqFullName_Internalname = "ACTREQFULLNAME_"+sGXsfl_63_idx;
+         edtTareClieNom_Internalname = "TARECLIENOM_"+sGXsfl_63_idx;
+         edtCActFchIni_Internalname = "CACTFCHINI_"+sGXsfl_63_idx;
+         edtCActFchLim_Internalname = "CACTFCHLIM_"+sGXsfl_63_idx;
+         edtCActResponsables_Internalname = "CACTRESPONSABLES_"+sGXsfl_63_idx;
+         cmbCActPrio_Internalname = "CACTPRIO_"+sGXsfl_63_idx;
+         edtCActNroResp_Internalname = "CACTNRORESP_"+sGXsfl_63_idx;
+         edtCActPorAva_Internalname = "CACTPORAVA_"+sGXsfl_63_idx;
+         edtCActPAvaEst_Internalname = "CACTPAVAEST_"+sGXsfl_63_idx;
+         cmbCactEstado_Internalname = "CACTESTADO_"+sGXsfl_63_idx;
+      }
+
+      protected void sendrow_632( )
+      {
+         SubsflControlProps_632( ) ;
+         context.WriteHtmlText( "<tr>");
+         GxWebStd.gx_grid_cell( context, edtavIconos_Internalname, AV8Iconos, AV8Iconos);
+         GxWebStd.gx_grid_cell( context, edtCActCod_Internalname, A1CActCod, null);
+         GxWebStd.gx_grid_cell( context, edtCActDes_Internalname, A215CActDes, null);
+         GxWebStd.gx_grid_cell( context, edtActReqFullName_Internalname, A170ActReqFullName, null);
+         GxWebStd.gx_grid_cell( context, edtTareClieNom_Internalname, A639TareClieNom, null);
+         GxWebStd.gx_grid_cell( context, edtCActFchIni_Internalname, context.localUtil.Format(A221CActFchIni, "99/99/9999"), null);
+         GxWebStd.gx_grid_cell( context, edtCActFchLim_Internalname, context.localUtil.Format(A223CActFchLim, "99/99/9999"), null);
+         GxWebStd.gx_grid_cell( context, edtCActResponsables_Internalname, A233CActResponsables, null);
+         GxWebStd.gx_grid_cell( context, cmbCActPrio_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0)), cmbCActPrio.getDescription( StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0))));
+         GxWebStd.gx_grid_cell( context, edtCActNroResp_Internalname, StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0), null);
+         GxWebStd.gx_grid_cell( context, edtCActPorAva_Internalname, StringUtil.LTrimStr( (decimal)(A231CActPorAva), 4, 0), null);
+         GxWebStd.gx_grid_cell( context, edtCActPAvaEst_Internalname, StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 4, 0), null);
+         GxWebStd.gx_grid_cell( context, cmbCactEstado_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0)), cmbCactEstado.getDescription( StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0))));
+         context.WriteHtmlText( "</tr>");
+         nGXsfl_63_idx = (int)(nGXsfl_63_idx+1);
+         sGXsfl_63_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_63_idx), 4, 0), 4, "0");
+         SubsflControlProps_632( ) ;
+      }
+
+      protected int subGrid_fnc_Recordcount( )
+      {
+         pr_default.dynParam(1, new Object[]{ AV25CActDes, AV27FATCLINom, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado });
+         lV25CActDes = "%" + StringUtil.RTrim( AV25CActDes) + "%";
+         /* Using cursor H000E11 */
+         pr_default.execute(1, new Object[] {lV25CActDes, AV27FATCLINom, AV26Fecha_Actividad, AV31CActPrio, AV28CactEstado, AV29USECOD});
+         GRID_nRecordCount = H000E11_AGRID_nRecordCount[0];
+         pr_default.close(1);
+         return (int)(GRID_nRecordCount) ;
+      }
+
+      protected int subGrid_fnc_Recordsperpage( )
+      {
+         return subGrid_Rows ;
+      }
+
+      protected void gxgrGrid_refresh( int subGrid_Rows ,
+                                       string AV25CActDes ,
+                                       DateTime AV26Fecha_Actividad ,
+                                       short AV31CActPrio ,
+                                       short AV28CactEstado ,
+                                       string AV29USECOD ,
+                                       string AV27FATCLINom ,
+                                       int AV10PageActual ,
+                                       string AV34Val_CActCod )
+      {
+         this.subGrid_Rows = subGrid_Rows;
+         this.AV25CActDes = AV25CActDes;
+         this.AV26Fecha_Actividad = AV26Fecha_Actividad;
+         this.AV31CActPrio = AV31CActPrio;
+         this.AV28CactEstado = AV28CactEstado;
+         this.AV29USECOD = AV29USECOD;
+         this.AV27FATCLINom = AV27FATCLINom;
+         this.AV10PageActual = AV10PageActual;
+         this.AV34Val_CActCod = AV34Val_CActCod;
+         GRID_nCurrentRecord = 0;
+         RF0E2( ) ;
+         send_integrity_footer_hashes( ) ;
+      }
+
+      protected void S112( )
+      {
+         /* 'PAGINAR' Routine */
+         returnInSub = false;
+         AV10PageActual = AV11PageNro;
+         AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
+         subgrid_gotopage( AV11PageNro) ;
+         lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV16TotalPage), 8, 0));
+         AssignProp("", false, lblTextpaginado_Internalname, "Caption", lblTextpaginado_Caption, true);
+         lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV10PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV16TotalPage), 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalRegistros), 6, 0));
+         AssignProp("", false, lblTextblockpaginado_Internalname, "Caption", lblTextblockpaginado_Caption, true);
+      }
+
+      protected void E200E1( )
+      {
+         /* 'Adicionar Tarea' Routine */
+         CallWebObject(formatLink("tarea.aspx") + "?" + UrlEncode(StringUtil.RTrim(AV34Val_CActCod)) + "," + UrlEncode(StringUtil.RTrim("INS")));
+         context.wjLocDisableFrm = 1;
+      }
+
+      protected void E210E1( )
+      {
+         /* 'Lista de Actividades' Routine */
+         CallWebObject(formatLink("wpact_actividades.aspx") );
+         context.wjLocDisableFrm = 1;
+      }
+
+      protected void E220E1( )
+      {
+         /* 'Cargar desde Excel' Routine */
+         CallWebObject(formatLink("wpact_cargar_excel.aspx") );
+         context.wjLocDisableFrm = 1;
+      }
+
+      protected void E110E1( )
+      {
+         /* 'ClosePopUp' Routine */
+         divTable8_Visible = 0;
+         AssignProp("", false, divTable8_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTable8_Visible), 5, 0), true);
+      }
+   }
+
+   public class wpact_tareas__default : DataStoreHelperBase
+   {
+      private const string sFrom = " FROM ((TAREA T1 LEFT JOIN USUARIO T2 ON T2.UseCod = T1.ActReqUseCod) LEFT JOIN FATCLI T3 ON T3.FATCLICod = T1.FATCLICod)";
+
+      /// <summary>
+      /// Both cursors take the same conditions, each only when its filter is set; the user condition
+      /// always applies. dynConstraints are the description, client name, date, priority and status.
+      /// </summary>
+      public override Object[] getDynamicStatement( int cursor ,
+                                                    GxContext context ,
+                                                    Object[] dynConstraints )
+      {
+         short[] GXv_int = new short[(cursor==0) ? 8 : 6];
+         string sWhereString = " WHERE (T1.ActReqUseCod = @AV29USECOD or T1.ActSupUseCod = @AV29USECOD)";
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( (string)dynConstraints[0])) )
+         {
+            sWhereString = sWhereString + " and (T1.CActDes ILIKE @lV25CActDes)";
+         }
+         else
+         {
+            GXv_int[0] = 1;
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( (string)dynConstraints[1])) )
+         {
+            sWhereString = sWhereString + " and (T3.FATCLINom ILIKE '%' || @AV27FATCLINom || '%')";
+         }
+         else
+         {
+            GXv_int[1] = 1;
+         }
+         if ( (DateTime)dynConstraints[2] != DateTime.MinValue )
+         {
+            sWhereString = sWhereString + " and (T1.CActFchIni = @AV26Fecha_Actividad or T1.CActFchLim = @AV26Fecha_Actividad or T1.CActFchFin = @AV26Fecha_Actividad or T1.CActFchRepr = @AV26Fecha_Actividad)";
+         }
+         else
+         {
+            GXv_int[2] = 1;
+         }
+         if ( (short)dynConstraints[3] != 0 )
+         {
+            sWhereString = sWhereString + " and (T1.CActPrio = @AV31CActPrio)";
+         }
+         else
+         {
+            GXv_int[3] = 1;
+         }
+         if ( (short)dynConstraints[4] != 0 )
+         {
+            sWhereString = sWhereString + " and (T1.CactEstado = @AV28CactEstado)";
+         }
+         else
+         {
+            GXv_int[4] = 1;
+         }
+         if ( cursor == 0 )
+         {
+            return new Object[] { "SELECT T1.FATCLICod, T1.ActSupUseCod, T1.ActReqUseCod, T1.CactEstado, T1.CActPorAva, T1.CActPrio, T1.CActFchLim, T1.CActFchIni, T1.CActDes, T1.CActPAvaEst, T1.CActNroResp, T1.CActFchFin, T1.CActFchRepr, T2.UseApeMat, T2.UseApePat, T2.UseNom, T3.FATCLINom, T1.TareClie, T1.CActCod" + sFrom + sWhereString + " ORDER BY T1.CActCod OFFSET @GXPagingFrom2 LIMIT @GXPagingTo2", GXv_int };
+         }
+         return new Object[] { "SELECT COUNT(*)" + sFrom + sWhereString, GXv_int };
+      }
+
+      public override Cursor[] getCursors( )
+      {
+         ParDef[] prmH000E11 = new ParDef[] {
+         new ParDef("lV25CActDes",GXType.VarChar) ,
+         new ParDef("AV27FATCLINom",GXType.VarChar) ,
+         new ParDef("AV26Fecha_Actividad",GXType.Date) ,
+         new ParDef("AV31CActPrio",GXType.Int2) ,
+         new ParDef("AV28CactEstado",GXType.Int2) ,
+         new ParDef("AV29USECOD",GXType.VarChar)
+         };
+         ParDef[] prmH000E6 = new ParDef[prmH000E11.Length+2];
+         prmH000E11.CopyTo(prmH000E6, 0);
+         prmH000E6[6] = new ParDef("GXPagingFrom2",GXType.Int8);
+         prmH000E6[7] = new ParDef("GXPagingTo2",GXType.Int4);
+         return new Cursor[] {
+             new ForEachCursor("H000E6", "", prmH000E6)
+            ,new ForEachCursor("H000E11", "", prmH000E11)
+         };
+      }
+
+      public override void getResults( int cursor ,
+                                       IFieldGetter rslt ,
+                                       Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                  ((short[]) buf[5])[0] = rslt.getShort(4);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                  ((short[]) buf[7])[0] = rslt.getShort(5);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                  ((short[]) buf[9])[0] = rslt.getShort(6);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(6);
+                  ((DateTime[]) buf[11])[0] = rslt.getGXDate(7);
+                  ((DateTime[]) buf[12])[0] = rslt.getGXDate(8);
+                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(9);
+                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
+                  ((short[]) buf[16])[0] = rslt.getShort(10);
+                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
+                  ((short[]) buf[18])[0] = rslt.getShort(11);
+                  ((bool[]) buf[19])[0] = rslt.wasNull(11);
+                  ((DateTime[]) buf[20])[0] = rslt.getGXDate(12);
+                  ((bool[]) buf[21])[0] = rslt.wasNull(12);
+                  ((DateTime[]) buf[22])[0] = rslt.getGXDate(13);
+                  ((bool[]) buf[23])[0] = rslt.wasNull(13);
+                  ((string[]) buf[24])[0] = rslt.getVarchar(14);
+                  ((bool[]) buf[25])[0] = rslt.wasNull(14);
+                  ((string[]) buf[26])[0] = rslt.getVarchar(15);
+                  ((bool[]) buf[27])[0] = rslt.wasNull(15);
+                  ((string[]) buf[28])[0] = rslt.getVarchar(16);
+                  ((bool[]) buf[29])[0] = rslt.wasNull(16);
+                  ((string[]) buf[30])[0] = rslt.getVarchar(17);
+                  ((bool[]) buf[31])[0] = rslt.wasNull(17);
+                  ((string[]) buf[32])[0] = rslt.getVarchar(18);
+                  ((bool[]) buf[33])[0] = rslt.wasNull(18);
+                  ((string[]) buf[34])[0] = rslt.getVarchar(19);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  return;
+         }
       }
    }
 
