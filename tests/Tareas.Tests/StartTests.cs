@@ -23,6 +23,8 @@ namespace Tareas.Tests
          }
          Assert.DoesNotContain( "BTNLISTARACTIVIDADES", page);
          Assert.Equal( "Página 0 de 0 | Total de registros 0", Caption( page));
+         Assert.Contains( "<script src=\"static/dist/jquery-2.1.1.min.js\">", page);
+         Assert.Contains( "jQuery v2.1.1", client.GetStringAsync( "/static/dist/jquery-2.1.1.min.js").Result);
          Assert.Equal( 1L, Sql( "SELECT COUNT(*) FROM AUDITORIA WHERE AActUsu = @p0 AND AActUsuNom = 'Juan' AND AActPgmNom = 'WPACT_TAREAS' AND AActDes = 'Se ha ingresado a la ventana de Tareas'", user));
 
          AddTask( user + "-01");
