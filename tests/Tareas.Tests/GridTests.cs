@@ -56,23 +56,43 @@ namespace Tareas.Tests
          Assert.Contains( "<span id=\"TEXTPAGINADO\">Página 1 de 2</span>", page);
       }
 
+      // Other pages of the program leave values in the session; this runs the page as the host does on
+      // a session that already holds them.
+      private ISession Session( string key, string value )
+      {
+         SignIn( );
+         var session = new DistributedSession( new MemoryDistributedCache( Options.Create( new MemoryDistributedCacheOptions( ))), user, TimeSpan.FromMinutes( 1), TimeSpan.FromMinutes( 1), ( ) => true, NullLoggerFactory.Instance, true);
+         session.SetString( "SES_CODIGO_USUARIO", user);
+         session.SetString( key, value);
+         return session;
+      }
+
+      private static string Run( ISession session )
+      {
+         var http = new DefaultHttpContext( );
+         http.Request.Method = "GET";
+         http.Features.Set<ISessionFeature>( new SessionFeature { Session = session });
+         return Encoding.UTF8.GetString( new wpact_tareas( ).ProcessRequest( http));
+      }
+
       [Fact]
       public void An_alert_left_in_the_session_shows_once( )
       {
-         SignIn( );
+         var session = Session( "SES_MENSAJE_ALERT", "Tarea grabada");
          AddTask( user + "-01");
-         var session = new DistributedSession( new MemoryDistributedCache( Options.Create( new MemoryDistributedCacheOptions( ))), "alert", TimeSpan.FromMinutes( 1), TimeSpan.FromMinutes( 1), ( ) => true, NullLoggerFactory.Instance, true);
-         session.SetString( "SES_CODIGO_USUARIO", user);
-         session.SetString( "SES_MENSAJE_ALERT", "Tarea grabada");
-         string Run( )
-         {
-            var http = new DefaultHttpContext( );
-            http.Request.Method = "GET";
-            http.Features.Set<ISessionFeature>( new SessionFeature { Session = session });
-            return Encoding.UTF8.GetString( new wpact_tareas( ).ProcessRequest( http));
-         }
-         Assert.Contains( "<div class=\"gx-success-message\">Tarea grabada</div>", Run( ));
-         Assert.DoesNotContain( "Tarea grabada", Run( ));
+         Assert.Contains( "<div class=\"gx-success-message\">Tarea grabada</div>", Run( session));
+         Assert.DoesNotContain( "Tarea grabada", Run( session));
+      }
+
+      [Fact]
+      public void Client_name_filter_from_the_session_matches_part_of_the_name( )
+      {
+         var session = Session( "SES_FATCLINom", "NORTE");
+         Sql( "INSERT INTO FATCLI VALUES (@p0, 'Cliente Norte'), (@p0 || 'S', 'Cliente Sur')", user);
+         AddTask( user + "-01", cli: user);
+         AddTask( user + "-02", cli: user + "S");
+         AddTask( user + "-03", tareClie: "Norte sin ficha");
+         Assert.Equal( new[] { "01" }, Codes( Run( session)));
       }
 
       [Fact]
