@@ -680,6 +680,7 @@ namespace GeneXus.Programs
 
       protected void send_integrity_footer_hashes( )
       {
+         // The hashed variable goes back with the form; nothing in this program signs it.
          GxWebStd.gx_hidden_field( context, "vVAL_CACTCOD", StringUtil.RTrim( AV34Val_CActCod));
       }
 
