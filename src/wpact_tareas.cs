@@ -666,7 +666,6 @@ namespace GeneXus.Programs
          GxWebStd.gx_msg_list( context);
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "nRC_GXsfl_63", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_63), 8, 0, ".", "")));
          // The filter values the grid was loaded with; a post that changes one starts the grid again.
          GxWebStd.gx_hidden_field( context, "GXH_vCACTDES", AV25CActDes);
@@ -772,7 +771,6 @@ namespace GeneXus.Programs
 
       protected void sendrow_632( )
       {
-         SubsflControlProps_632( ) ;
          context.WriteHtmlText( "<tr>");
          GxWebStd.gx_grid_cell( context, edtavIconos_Internalname, AV8Iconos, AV8Iconos);
          GxWebStd.gx_grid_cell( context, edtCActCod_Internalname, A1CActCod, null);
@@ -828,7 +826,6 @@ namespace GeneXus.Programs
          this.AV27FATCLINom = AV27FATCLINom;
          this.AV10PageActual = AV10PageActual;
          this.AV34Val_CActCod = AV34Val_CActCod;
-         GRID_nCurrentRecord = 0;
          RF0E2( ) ;
          send_integrity_footer_hashes( ) ;
       }
