@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -21,7 +22,8 @@ namespace Tareas.Tests
 
       public TareasTests( WebApplicationFactory<Program> factory )
       {
-         this.factory = factory;
+         // The tests' own database (db/setup), so that they never touch the program's rows.
+         this.factory = factory.WithWebHostBuilder( host => host.UseSetting( "ConnectionStrings:Default", "Host=localhost;Port=5432;Database=tareas_tests;Username=tareas;Password=tareas"));
       }
 
       private object Sql( string sql, params object[] values )
