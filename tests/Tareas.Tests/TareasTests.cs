@@ -15,15 +15,21 @@ namespace Tareas.Tests
 {
    // One class, so the tests run one after another on the database that db/setup prepares; each makes
    // its own user and rows.
-   public partial class TareasTests : IClassFixture<WebApplicationFactory<Program>>
+   public partial class TareasTests : IClassFixture<TareasTests.Factory>
    {
       private readonly WebApplicationFactory<Program> factory;
       private readonly string user = "U" + Guid.NewGuid().ToString("N")[..12];
 
-      public TareasTests( WebApplicationFactory<Program> factory )
+      // One host for all the tests, on their own database (db/setup), so that they never touch the program's rows.
+      public class Factory : WebApplicationFactory<Program>
       {
-         // The tests' own database (db/setup), so that they never touch the program's rows.
-         this.factory = factory.WithWebHostBuilder( host => host.UseSetting( "ConnectionStrings:Default", "Host=localhost;Port=5432;Database=tareas_tests;Username=tareas;Password=tareas"));
+         protected override void ConfigureWebHost( IWebHostBuilder host ) =>
+            host.UseSetting( "ConnectionStrings:Default", "Host=localhost;Port=5432;Database=tareas_tests;Username=tareas;Password=tareas");
+      }
+
+      public TareasTests( Factory factory )
+      {
+         this.factory = factory;
       }
 
       private object Sql( string sql, params object[] values )
