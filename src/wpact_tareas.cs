@@ -216,23 +216,28 @@ namespace GeneXus.Programs
             /* Read hidden variables. */
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
             // A changed description filter, compared with the value sent with the previous page,
-            // sends the grid back to its first record so paging never starts past the end of the
-            // new result set; the same rule applies to date, priority and status below.
+            // sends the grid back to its first record, and the current page to page 1, so paging
+            // never starts past the end of the new result set; the same rule applies to date,
+            // priority and status below.
             if ( StringUtil.StrCmp(cgiGet( "GXH_vCACTDES"), AV25CActDes) != 0 )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV10PageActual = 1;
             }
             if ( context.localUtil.CToD( cgiGet( "GXH_vFECHA_ACTIVIDAD"), 2) != AV26Fecha_Actividad )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV10PageActual = 1;
             }
             if ( context.localUtil.CToN( cgiGet( "GXH_vCACTPRIO"), ".", ",") != Convert.ToDecimal( AV31CActPrio ) )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV10PageActual = 1;
             }
             if ( context.localUtil.CToN( cgiGet( "GXH_vCACTESTADO"), ".", ",") != Convert.ToDecimal( AV28CactEstado ) )
             {
                GRID_nFirstRecordOnPage = 0;
+               AV10PageActual = 1;
             }
          }
          else

@@ -125,7 +125,9 @@ namespace Tareas.Tests
          AddTasks( 12);
          string page = Get( client);
          Assert.Equal( Range( 11, 12), Codes( PostPage( client, page, "REFRESH", ("GRID_nFirstRecordOnPage", "10"))));
-         Assert.Equal( Range( 1, 10), Codes( PostPage( client, page, "REFRESH", ("GRID_nFirstRecordOnPage", "10"), ("vCACTDES", "tarea"))));
+         string changed = PostPage( client, page, "REFRESH", ("GRID_nFirstRecordOnPage", "10"), ("vPAGEACTUAL", "2"), ("vCACTDES", "tarea"));
+         Assert.Equal( Range( 1, 10), Codes( changed));
+         Assert.Equal( "Página 1 de 2", Current( changed));
       }
    }
 }
