@@ -262,8 +262,10 @@ namespace GeneXus.Programs
          if ( ! new pract_accion_permitida(context ).executeUdp(  "AC410000000") )
          {
             CallWebObject(formatLink("wpact_no_autorizado.aspx")+"?"+UrlEncode(StringUtil.RTrim(AV37Pgmdesc)));
-            // The form is disabled after the redirect so nothing below can be posted.
+            // The form is disabled after the redirect so nothing below can be posted, and the start
+            // ends here, so a refused user is not audited as having entered.
             context.wjLocDisableFrm = 1;
+            return  ;
          }
          lblBtnbuscar_Caption = "<div class=\"btn Btn_Mnt bottom-filtro\" title=\"Realizar búsqueda\"><i class=\"fa fa-icon fa-color-black fa-search\" aria-hidden=\"true\"></i></div>";
          AssignProp("", false, lblBtnbuscar_Internalname, "Caption", lblBtnbuscar_Caption, true);

@@ -46,6 +46,7 @@ namespace Tareas.Tests
          // A post runs no event for such a user either.
          var post = Post( signedIn, "", "ADICIONAR TAREA");
          Assert.Equal( "wpact_no_autorizado.aspx?Lista+de+Tareas", post.Headers.Location.ToString( ));
+         Assert.Equal( 0L, Sql( "SELECT COUNT(*) FROM AUDITORIA WHERE AActUsu = @p0", user));
       }
    }
 }
