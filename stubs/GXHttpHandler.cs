@@ -91,7 +91,16 @@ namespace GeneXus.Http
          }
          using Aes aes = Aes.Create( );
          aes.Key = Convert.FromHexString( key);
-         return Encoding.UTF8.GetString( aes.DecryptCbc( Convert.FromBase64String( value), new byte[16]));
+         try
+         {
+            return Encoding.UTF8.GetString( aes.DecryptCbc( Convert.FromBase64String( value), new byte[16]));
+         }
+         catch ( Exception e ) when ( e is FormatException || e is CryptographicException )
+         {
+            // A value not made with this key (a cookie of another application on the same host)
+            // reads as empty.
+            return "";
+         }
       }
 
       protected void SendCloseFormHiddens( )

@@ -17,6 +17,8 @@ namespace Tareas.Tests
          AddTask( user + "-13", "Clave uno", prio: 3);
          AddTask( user + "-14", "otra CLAVE", prio: 3);
          AddTask( user + "-15", "clave baja", prio: 1);
+         // A cookie of another application on the same host does not stop the post.
+         client.DefaultRequestHeaders.Add( "Cookie", "GX_SESSION_ID=abc");
          string page = PostPage( client, Get( client), "REFRESH", ("vCACTDES", "clave"), ("vCACTPRIO", "3"));
          Assert.Equal( new[] { "13", "14" }, Codes( page));
          Assert.Equal( "Página 1 de 1 | Total de registros 2", Caption( page));
