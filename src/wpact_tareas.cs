@@ -23,13 +23,13 @@ namespace GeneXus.Programs
             // When the count is an exact multiple of the page size the last page is full, so it
             // starts one page back from the end. Example: 30 records at 10 per page start the last
             // page at 20; 25 records start it at 25 - 5 = 20.
-            if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+            if ( GRID_nRecordCount % subGrid_fnc_Recordsperpage( ) == 0 )
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_fnc_Recordsperpage( );
             }
             else
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-(int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-GRID_nRecordCount % subGrid_fnc_Recordsperpage( );
             }
          }
          else
@@ -57,7 +57,7 @@ namespace GeneXus.Programs
          // values fall back to the first record.
          if ( nPageNo > 0 )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
@@ -256,7 +256,7 @@ namespace GeneXus.Programs
       protected void E180E2( )
       {
          /* Start Routine */
-         ((System.Collections.Specialized.StringCollection)(Form.Jscriptsrc)).Add("static/dist/jquery-2.1.1.min.js");
+         Form.Jscriptsrc.Add("static/dist/jquery-2.1.1.min.js");
          // Access is checked before anything else is shown; a user without the permission is sent
          // to the not-authorized page with this page's description.
          if ( ! new pract_accion_permitida(context ).executeUdp(  "AC410000000") )
@@ -278,7 +278,7 @@ namespace GeneXus.Programs
          lblTxttitulo_Caption = GXt_char1;
          AssignProp("", false, lblTxttitulo_Internalname, "Caption", lblTxttitulo_Caption, true);
          // The user code is taken from the session and passed to the grid refresh as a filter.
-         AV29USECOD = ((String)AV22WEBSESSION.Get("SES_CODIGO_USUARIO"));
+         AV29USECOD = AV22WEBSESSION.Get("SES_CODIGO_USUARIO");
          AssignAttri("", false, "AV29USECOD", AV29USECOD);
          lblBtnadicionar_Caption = "<div class=\"btn Btn_Mnt btn-primary\" title=\"Adicionar nuevo registro\"><i class=\"fa fa-icon fa-color-white fa-file-o\" aria-hidden=\"true\"></i> Adicionar</div>";
          AssignProp("", false, lblBtnadicionar_Internalname, "Caption", lblBtnadicionar_Caption, true);
@@ -300,15 +300,15 @@ namespace GeneXus.Programs
          AV22WEBSESSION.Remove("SES_SDTACT_RESPONSABLE");
          // Filters are restored from the session so a return to the page keeps the last search. A
          // missing priority or status value becomes 0.
-         AV25CActDes = ((String)AV22WEBSESSION.Get("SES_CActDes"));
+         AV25CActDes = AV22WEBSESSION.Get("SES_CActDes");
          AssignAttri("", false, "AV25CActDes", AV25CActDes);
-         AV26Fecha_Actividad = context.localUtil.CToD( ((String)AV22WEBSESSION.Get("SES_Fecha_Actividad")), 2);
+         AV26Fecha_Actividad = context.localUtil.CToD( AV22WEBSESSION.Get("SES_Fecha_Actividad"), 2);
          AssignAttri("", false, "AV26Fecha_Actividad", context.localUtil.Format(AV26Fecha_Actividad, "99/99/9999"));
-         AV31CActPrio = (short)(NumberUtil.Val( ((String)AV22WEBSESSION.Get("SES_CActPrio")), "."));
+         AV31CActPrio = (short)(NumberUtil.Val( AV22WEBSESSION.Get("SES_CActPrio"), "."));
          AssignAttri("", false, "AV31CActPrio", StringUtil.Str( (decimal)(AV31CActPrio), 1, 0));
-         AV27FATCLINom = ((String)AV22WEBSESSION.Get("SES_FATCLINom"));
+         AV27FATCLINom = AV22WEBSESSION.Get("SES_FATCLINom");
          AssignAttri("", false, "AV27FATCLINom", AV27FATCLINom);
-         AV28CactEstado = (short)(NumberUtil.Val( ((String)AV22WEBSESSION.Get("SES_CactEstado")), "."));
+         AV28CactEstado = (short)(NumberUtil.Val( AV22WEBSESSION.Get("SES_CactEstado"), "."));
          AssignAttri("", false, "AV28CactEstado", StringUtil.Str( (decimal)(AV28CactEstado), 1, 0));
          divTable8_Visible = 0;
          AssignProp("", false, divTable8_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divTable8_Visible), 5, 0), true);
@@ -336,7 +336,7 @@ namespace GeneXus.Programs
             AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
             if ( AV17TotalRegistros % 10 > 0 )
             {
-               AV16TotalPage = (int)(AV16TotalPage+1);
+               AV16TotalPage = AV16TotalPage+1;
                AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
             }
             // With no records the current page is 0, so the caption reads "Página 0 de 0".
@@ -351,8 +351,8 @@ namespace GeneXus.Programs
                AssignAttri("", false, "AV10PageActual", StringUtil.LTrimStr( (decimal)(AV10PageActual), 8, 0));
             }
             AV30AActDes = "Se ha ingresado a la ventana de Tareas";
-            AV33AActUsu = ((String)AV22WEBSESSION.Get("SES_CODIGO_USUARIO"));
-            AV32AActUsuNom = ((String)AV22WEBSESSION.Get("SES_NOMBRE_USUARIO"));
+            AV33AActUsu = AV22WEBSESSION.Get("SES_CODIGO_USUARIO");
+            AV32AActUsuNom = AV22WEBSESSION.Get("SES_NOMBRE_USUARIO");
             new pract_guardar_auditoria(context ).executeSubmit(  AV33AActUsu,  AV32AActUsuNom,  AV38Pgmname,  AV37Pgmdesc,  AV30AActDes) ;
          }
          lblTexthtml3_Caption = "";
@@ -422,7 +422,7 @@ namespace GeneXus.Programs
          }
          sendrow_632( ) ;
          // The record counter grows by one for each row sent.
-         GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+         GRID_nCurrentRecord = GRID_nCurrentRecord+1;
          if ( isFullAjaxMode( ) && ! bGXsfl_63_Refreshing )
          {
             DoAjaxLoad(63, GridRow);
@@ -456,7 +456,7 @@ namespace GeneXus.Programs
          AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
          if ( AV17TotalRegistros % 10 > 0 )
          {
-            AV16TotalPage = (int)(AV16TotalPage+1);
+            AV16TotalPage = AV16TotalPage+1;
             AssignAttri("", false, "AV16TotalPage", StringUtil.LTrimStr( (decimal)(AV16TotalPage), 8, 0));
          }
          // The caption shows the current page held by the page, which the grid offset does not
@@ -479,7 +479,7 @@ namespace GeneXus.Programs
       protected void E150E2( )
       {
          /* Previous_Click Routine */
-         AV11PageNro = (int)(AV10PageActual-1);
+         AV11PageNro = AV10PageActual-1;
          AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
          if ( AV11PageNro < 1 )
          {
@@ -493,11 +493,11 @@ namespace GeneXus.Programs
       protected void E160E2( )
       {
          /* Next_Click Routine */
-         AV11PageNro = (int)(AV10PageActual+1);
+         AV11PageNro = AV10PageActual+1;
          AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
          if ( AV11PageNro > AV16TotalPage )
          {
-            AV11PageNro = (int)(AV16TotalPage);
+            AV11PageNro = AV16TotalPage;
             AssignAttri("", false, "AV11PageNro", StringUtil.LTrimStr( (decimal)(AV11PageNro), 8, 0));
          }
          S112 ();
@@ -755,7 +755,7 @@ namespace GeneXus.Programs
             pr_default.readNext(0);
          }
          pr_default.close(0);
-         nRC_GXsfl_63 = (int)(nGXsfl_63_idx-1);
+         nRC_GXsfl_63 = nGXsfl_63_idx-1;
          bGXsfl_63_Refreshing = false;
       }
 
@@ -793,7 +793,7 @@ namespace GeneXus.Programs
          GxWebStd.gx_grid_cell( context, edtCActPAvaEst_Internalname, StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 4, 0), null);
          GxWebStd.gx_grid_cell( context, cmbCactEstado_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0)), cmbCactEstado.getDescription( StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0))));
          context.WriteHtmlText( "</tr>");
-         nGXsfl_63_idx = (int)(nGXsfl_63_idx+1);
+         nGXsfl_63_idx = nGXsfl_63_idx+1;
          sGXsfl_63_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_63_idx), 4, 0), 4, "0");
          SubsflControlProps_632( ) ;
       }
