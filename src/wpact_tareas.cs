@@ -271,11 +271,8 @@ namespace GeneXus.Programs
          AssignProp("", false, lblBtnbuscar_Internalname, "Caption", lblBtnbuscar_Caption, true);
          lblBtnlimpiar_Caption = "<div class=\"btn Btn_Mnt bottom-filtro\" title=\"Limpiar filtros de búsqueda\"><i class=\"fa fa-icon fa-color-black fa-eraser\" aria-hidden=\"true\"></i></div>";
          AssignProp("", false, lblBtnlimpiar_Internalname, "Caption", lblBtnlimpiar_Caption, true);
-         GXt_char1 = "";
-         new prc_seg_gettitulo(context ).execute(  AV37Pgmdesc,  "Lista de Tareas.",  "Procesos de Registros",  "#",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  AV37Pgmdesc, out  GXt_char1) ;
+         new prc_seg_gettitulo(context ).execute(  AV37Pgmdesc,  "Lista de Tareas.",  "Procesos de Registros",  "#",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  "",  AV37Pgmdesc, out  lblTxttitulo_Caption) ;
          AssignAttri("", false, "AV37Pgmdesc", AV37Pgmdesc);
-         AssignAttri("", false, "AV37Pgmdesc", AV37Pgmdesc);
-         lblTxttitulo_Caption = GXt_char1;
          AssignProp("", false, lblTxttitulo_Internalname, "Caption", lblTxttitulo_Caption, true);
          // The user code is taken from the session and passed to the grid refresh as a filter.
          AV29USECOD = AV22WEBSESSION.Get("SES_CODIGO_USUARIO");
@@ -357,7 +354,6 @@ namespace GeneXus.Programs
          }
          lblTexthtml3_Caption = "";
          AssignProp("", false, lblTexthtml3_Internalname, "Caption", lblTexthtml3_Caption, true);
-         GXt_char1 = "";
          // The caption gets the date format markup for the date filter field.
          new prc_get_formt_fecha(context ).execute(  edtavFecha_actividad_Internalname, out  GXt_char1) ;
          lblTexthtml3_Caption = lblTexthtml3_Caption + GXt_char1;
@@ -747,9 +743,7 @@ namespace GeneXus.Programs
             {
                A639TareClieNom = A638TareClie;
             }
-            GXt_char1 = "";
-            new pract_responsables(context ).execute(  A1CActCod, out  GXt_char1) ;
-            A233CActResponsables = GXt_char1;
+            new pract_responsables(context ).execute(  A1CActCod, out  A233CActResponsables) ;
             /* Execute user event: E190E2 */
             E190E2 ();
             pr_default.readNext(0);

@@ -453,8 +453,6 @@ namespace GeneXus.Programs {
          // a real component is loaded.
          WebComp_Component2 = new GeneXus.Http.GXNullWebComponent();
          WebComp_Component1 = new GeneXus.Http.GXNullWebComponent();
-         AV38Pgmname = "WPACT_TAREAS";
-         AV37Pgmdesc = "Lista de Tareas";
          /* GeneXus formulas. */
          AV38Pgmname = "WPACT_TAREAS";
          AV37Pgmdesc = "Lista de Tareas";
